@@ -13,7 +13,6 @@ public record struct Vector3 (float x, float y, float z) {
 	public static float Distance (Vector3 a, Vector3 b) { var d = a - b; return MathF.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z); }
 }
 
-// The unit direction it looks along: nothing rolls.
 public record struct Quaternion (Vector3 forward) {
 	public static Quaternion LookRotation (Vector3 forward) => new(forward * (1 / MathF.Max(Vector3.Distance(forward, default), 1e-6f)));
 	public static Quaternion Slerp (Quaternion a, Quaternion b, float t) => LookRotation(a.forward + (b.forward - a.forward) * MathF.Min(t, 1));
@@ -58,7 +57,7 @@ public class Transform : Object {
 public class Component : Object {
 	public GameObject gameObject;
 	public Transform transform => gameObject.transform;
-	// Children are not modelled.
+	// No children.
 	public List<Component> GetComponentsInChildren (Type type) => gameObject.components.FindAll(type.IsInstanceOfType);
 	public void SendMessage (string method) => gameObject.SendMessage(method);
 }
