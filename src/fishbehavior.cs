@@ -60,6 +60,7 @@ public class fishbehavior : MonoBehaviour {
 			decision_made = false;
 			if(approach > max_approach){
 				Destroy(gameObject);
+				Destroy(goPoint);
 				GameObject.Find("Fishmanager").GetComponent("FishManager").SendMessage("makeFish");
 			}
 		}

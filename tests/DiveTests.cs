@@ -5,7 +5,7 @@ public class DiveTests {
 
 	[Fact]
 	public void DiverMovesForwardUnderTheSurface () {
-		var diver = new GameObject().AddComponent<flyforward>();
+		var diver = new GameObject("diver").AddComponent<flyforward>();
 		diver.maxRunSpeed = 2;
 		GameObject.Frame(0.5f);
 		Assert.Equal(new Vector3(0, -0.5f, 1), diver.transform.position);
@@ -19,5 +19,6 @@ public class DiveTests {
 			GameObject.Frame(0.1f);
 		Assert.Equal(3, ((fishbehavior)fish).approach);
 		Assert.NotEqual(fish, GameObject.Find("fish").GetComponent("fishbehavior"));
+		Assert.Null(GameObject.Find(""));
 	}
 }
