@@ -19,12 +19,12 @@ public class fishbehavior : MonoBehaviour {
 		target = player.transform;
 		goPoint = new GameObject();
 		// One factor scales both speed and swim animation, so the stroke rate matches the motion.
-		float various = Random.Range(0.9f,1.3f);
-		MoveSpeed *= various;
+		float factor = Random.Range(0.9f,1.3f);
+		MoveSpeed *= factor;
 		MaxDist *= Random.Range(0.9f,1.5f);
 		damping *= Random.Range(0.9f,1.5f);
 		foreach( Animation ua in GetComponentsInChildren(typeof(Animation))){
-			ua["swim"].speed = various;
+			ua["swim"].speed = factor;
 		}
 	}
 	
